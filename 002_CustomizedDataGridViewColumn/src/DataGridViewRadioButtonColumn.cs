@@ -1,0 +1,46 @@
+using System.Windows.Forms;
+
+namespace CustomizedDataGridViewColumn
+{
+    /// <summary>
+    /// Column whose cells draw a radio button in place of text; at most one row is meant to be
+    /// checked at a time.
+    /// </summary>
+    public class DataGridViewRadioButtonColumn : DataGridViewTextBoxColumn
+    {
+        public DataGridViewRadioButtonColumn()
+        {
+            CellTemplate = new DataGridViewRadioButtonCell();
+            // Read-only so a click or key press never opens a text editor over the radio button.
+            ReadOnly = true;
+        }
+
+        public int CheckedRowIndex
+        {
+            get
+            {
+                int index = -1;
+
+                // The last checked row wins if several are checked; returns -1 when none is or the
+                // grid has no rows.
+                for (int i = 0; i < DataGridView.RowCount; i++)
+                {
+                    if (((DataGridViewRadioButtonCell)DataGridView.Rows[i].Cells[Name]).Checked)
+                        index = i;
+                }
+
+                return index;
+            }
+
+            set
+            {
+                // Values at or past RowCount are ignored; a negative value unchecks every row.
+                if (value < DataGridView.RowCount)
+                {
+                    for (int i = 0; i < DataGridView.RowCount; i++)
+                        ((DataGridViewRadioButtonCell)DataGridView.Rows[i].Cells[Name]).Checked = (i == value) ? true : false;
+                }
+            }
+        }
+    }
+}
