@@ -47,7 +47,7 @@ namespace CustomizedDataGridViewColumn
         protected override void OnContentClick(DataGridViewCellEventArgs e)
         {
             if (_enabled && OnClicked != null)
-                OnClicked(DataGridView, new DataGridViewDisableButtonClickedEventArgs(RowIndex));
+                OnClicked(DataGridView, new DataGridViewDisableButtonClickedEventArgs(ColumnIndex, RowIndex));
 
             // The base content click still runs when the cell is disabled, so the grid's own
             // CellContentClick fires either way.

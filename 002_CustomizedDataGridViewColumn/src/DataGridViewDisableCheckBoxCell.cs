@@ -186,4 +186,9 @@ namespace CustomizedDataGridViewColumn
             CheckBoxRenderer.DrawCheckBox(graphics, checkBoxLocation, state);
         }
     }
+
+    /// <summary>
+    /// Uses the stock grid cell arguments, which give column and row.
+    /// </summary>
+    public delegate void DisableCheckBoxCheckedChangedHandler(object sender, DataGridViewCellEventArgs e);
 }

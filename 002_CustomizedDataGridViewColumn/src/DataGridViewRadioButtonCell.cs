@@ -31,7 +31,7 @@ namespace CustomizedDataGridViewColumn
                 // The event fires on every assignment, even when the value does not change.
                 _checked = value;
                 if (OnCheckedChanged != null)
-                    OnCheckedChanged(DataGridView, new DataGridViewRadioButtonCheckedChangedEventArgs(RowIndex));
+                    OnCheckedChanged(DataGridView, new DataGridViewRadioButtonCheckedChangedEventArgs(ColumnIndex, RowIndex));
             }
         }
 
@@ -104,7 +104,7 @@ namespace CustomizedDataGridViewColumn
                     UncheckedOtherRows();
                     if (OnClicked != null)
                     {
-                        OnClicked(DataGridView, new DataGridViewRadioButtonCheckedChangedEventArgs(RowIndex));
+                        OnClicked(DataGridView, new DataGridViewRadioButtonCheckedChangedEventArgs(ColumnIndex, RowIndex));
                         // The cell is repainted here only when a click handler is attached;
                         // UncheckedOtherRows has already invalidated the whole grid.
                         DataGridView.InvalidateCell(this);
@@ -131,7 +131,7 @@ namespace CustomizedDataGridViewColumn
                     UncheckedOtherRows();
                     if (OnClicked != null)
                     { 
-                        OnClicked(DataGridView, new DataGridViewRadioButtonCheckedChangedEventArgs(RowIndex));
+                        OnClicked(DataGridView, new DataGridViewRadioButtonCheckedChangedEventArgs(ColumnIndex, RowIndex));
                         DataGridView.InvalidateCell(this);
                     }
                 }

@@ -18,6 +18,7 @@ namespace CustomizedDataGridViewColumn
         private int _decimalNumber;
         private bool _TextChanged = false;
         private int _cursorPositionPlus;
+        private char _discriminant = '/';
 
         public NumericalTextBoxEditingControl()
         {
@@ -62,6 +63,15 @@ namespace CustomizedDataGridViewColumn
             set { _exponent = value; this.OnTextChanged(new System.EventArgs()); }
         }
         /// <summary>
+        /// The group separator written between groups of three integer digits.
+        /// </summary>
+        public char Discriminant
+        {
+            get { return _discriminant; }
+            set { _discriminant = value; this.OnTextChanged(new System.EventArgs()); }
+        }
+
+        /// <summary>
         /// Strips the group separators and keeps only digits, '-', '.' and 'e'. For example,
         /// "12/345.6" gives "12345.6".
         /// </summary>
@@ -87,7 +97,9 @@ namespace CustomizedDataGridViewColumn
         protected override void OnTextChanged(System.EventArgs e)
         {
             _TextChanged = true;
-            EditingControlDataGridView.NotifyCurrentCellDirty(true);
+            // Outside a grid there is no cell to mark as changed.
+            if (EditingControlDataGridView != null)
+                EditingControlDataGridView.NotifyCurrentCellDirty(true);
             _cursorPositionPlus = 0;
             int cursorposition = this.SelectionStart;
             string numerictext = NormalTextToNumericString();
@@ -164,7 +176,7 @@ namespace CustomizedDataGridViewColumn
                 }
             }
 
-            // Walks the integer part right to left, inserting "/" after every third digit unless
+            // Walks the integer part right to left, inserting the Discriminant after every third digit unless
             // the next character is the minus sign. For example, "12345" gives "12/345" and "-123"
             // stays "-123".
             string temp3 = "";
@@ -178,7 +190,7 @@ namespace CustomizedDataGridViewColumn
                     // A separator inserted left of the caret pushes the caret right one.
                     if (i - _cursorPositionPlus < this.SelectionStart)
                         _cursorPositionPlus++;
-                    temp3 += "/";
+                    temp3 += _discriminant;
                     count = 0;
                 }
             }
