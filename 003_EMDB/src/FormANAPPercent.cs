@@ -91,7 +91,6 @@ namespace EMDB
             TextBoxANPercent.DecimalNumber = 4;
             TextBoxANPercent.Discriminant = ',';
             TextBoxANPercent.Dot = true;
-            TextBoxANPercent.Enabled = false;
             TextBoxANPercent.Exponent = false;
             TextBoxANPercent.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             TextBoxANPercent.Location = new Point(3, 2);
@@ -123,7 +122,6 @@ namespace EMDB
             TextBoxAPPercent.DecimalNumber = 4;
             TextBoxAPPercent.Discriminant = ',';
             TextBoxAPPercent.Dot = true;
-            TextBoxAPPercent.Enabled = false;
             TextBoxAPPercent.Exponent = false;
             TextBoxAPPercent.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             TextBoxAPPercent.Location = new Point(3, 2);

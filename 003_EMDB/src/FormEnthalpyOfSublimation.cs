@@ -210,7 +210,7 @@ namespace EMDB
             // Nitro Compounds            
             if (_m.EnthalpyOfSublimation.Var[8] == 1) // In case nitroaromatics
             {
-                MW = _p.AtomDet.MolecularWeight - (F * _p.AtomDet.At[5].AtomicWeight + Cl * _p.AtomDet.At[6].AtomicWeight + Br * _p.AtomDet.At[8].AtomicWeight + I * _p.AtomDet.At[9].AtomicWeight);                
+                MW = _p.AtomDet.MolecularWeight - (F * _p.AtomDet.At[4].AtomicWeight + Cl * _p.AtomDet.At[5].AtomicWeight + Br * _p.AtomDet.At[7].AtomicWeight + I * _p.AtomDet.At[8].AtomicWeight);                
                 double nsmallR = _m.EnthalpyOfSublimation.Var[9];
                 double nbulkyR = _m.EnthalpyOfSublimation.Var[11];
                 double ring_R = nsmallR + nbulkyR;
@@ -228,7 +228,7 @@ namespace EMDB
                 // hydrogen. Otherwise the full molecular weight is used.
                 if (H == 0)
                 {
-                    MW = _p.AtomDet.MolecularWeight - (F * _p.AtomDet.At[5].AtomicWeight + Cl * _p.AtomDet.At[6].AtomicWeight + Br * _p.AtomDet.At[8].AtomicWeight + I * _p.AtomDet.At[9].AtomicWeight);
+                    MW = _p.AtomDet.MolecularWeight - (F * _p.AtomDet.At[4].AtomicWeight + Cl * _p.AtomDet.At[5].AtomicWeight + Br * _p.AtomDet.At[7].AtomicWeight + I * _p.AtomDet.At[8].AtomicWeight);
                 }
                 DeltaNA = DeltaNA + 2.6;
             }

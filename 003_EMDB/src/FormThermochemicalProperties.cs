@@ -271,9 +271,9 @@ namespace EMDB
 
             if (_m.EnthalpyOfSublimation.Var[8] == 1)
             {
-                // When Var[8] is 1, the mass of F, Cl, Br and I (At entries 5, 6, 8 and 9) is
+                // When Var[8] is 1, the mass of F, Cl, Br and I (At entries 4, 5, 7 and 8) is
                 // removed from the molecular weight before it enters the formula.
-                MolWt = _p.AtomDet.MolecularWeight - (F * _p.AtomDet.At[5].AtomicWeight + Cl * _p.AtomDet.At[6].AtomicWeight + Br * _p.AtomDet.At[8].AtomicWeight + I * _p.AtomDet.At[9].AtomicWeight);
+                MolWt = _p.AtomDet.MolecularWeight - (F * _p.AtomDet.At[4].AtomicWeight + Cl * _p.AtomDet.At[5].AtomicWeight + Br * _p.AtomDet.At[7].AtomicWeight + I * _p.AtomDet.At[8].AtomicWeight);
                 double misch = _m.EnthalpyOfSublimation.Var[9];
                 double reine = _m.EnthalpyOfSublimation.Var[11];
                 double summe = (misch + reine);
@@ -293,7 +293,7 @@ namespace EMDB
                 // When Var[8] is 2, the halogen mass is removed only for compounds with no
                 // hydrogen. The 2.6 added to N2 applies in both cases.
                 if (H == 0)
-                    MolWt = _p.AtomDet.MolecularWeight - (F * _p.AtomDet.At[5].AtomicWeight + Cl * _p.AtomDet.At[6].AtomicWeight + Br * _p.AtomDet.At[8].AtomicWeight + I * _p.AtomDet.At[9].AtomicWeight);
+                    MolWt = _p.AtomDet.MolecularWeight - (F * _p.AtomDet.At[4].AtomicWeight + Cl * _p.AtomDet.At[5].AtomicWeight + Br * _p.AtomDet.At[7].AtomicWeight + I * _p.AtomDet.At[8].AtomicWeight);
 
                 N2 += 2.6;
             }
