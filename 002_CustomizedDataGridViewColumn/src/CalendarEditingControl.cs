@@ -44,8 +44,6 @@ namespace CustomizedDataGridViewColumn
         public void ApplyCellStyleToEditingControl(DataGridViewCellStyle dataGridViewCellStyle)
         {
             Font = dataGridViewCellStyle.Font;
-            CalendarForeColor = dataGridViewCellStyle.ForeColor;
-            CalendarMonthBackground = dataGridViewCellStyle.BackColor;
         }
 
         public int EditingControlRowIndex { get; set; }
