@@ -21,8 +21,8 @@ namespace Tests
             Assert.False(Directory.Exists(data) || Directory.Exists(program));
             Directory.CreateDirectory(data + "/sub");
             File.WriteAllText(data + "/settings.txt", "x");
-            Directory.CreateDirectory(program + "/empty");
-            foreach (string file in new[] { "MyInstaller.dll", "MyInstaller.InstallState", "EMDB.exe", "notes.txt" })
+            Directory.CreateDirectory(program + "/data");
+            foreach (string file in new[] { "MyInstaller.dll", "MyInstaller.InstallState", "EMDB.exe", "notes.txt", "data/x.txt" })
                 File.WriteAllText(program + "/" + file, "x");
             try
             {

@@ -51,7 +51,7 @@ namespace MyInstaller
             }
             foreach (var dir in Directory.GetDirectories(folder))
             {
-                Directory.Delete(dir);
+                Directory.Delete(dir, true);
             }
             base.OnAfterUninstall(savedState);
         }

@@ -16,8 +16,11 @@ namespace CustomizedDataGridViewColumn
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue,
             DataGridViewCellStyle dataGridViewCellStyle)
         {
-            // The stock text box cell would put a text box in place of the calendar, so its base
-            // method is not called. An empty cell opens the calendar on today.
+            // On .NET Framework the base method places the calendar in the grid's editing panel and
+            // shows it. Mono's text box cell would put a text box in place of the calendar instead,
+            // so there it is not called. An empty cell opens the calendar on today.
+            if (Type.GetType("Mono.Runtime") == null)
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
             CalendarEditingControl control = (CalendarEditingControl)DataGridView.EditingControl;
             object value = GetValue(rowIndex);
             control.Value = value is DateTime ? (DateTime)value : (DateTime)DefaultNewRowValue;

@@ -12,8 +12,11 @@ namespace CustomizedDataGridViewColumn
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue,
             DataGridViewCellStyle dataGridViewCellStyle)
         {
-            // The stock text box cell would put its own text box in place of this control, so its
-            // base method is not called.
+            // On .NET Framework the base method places this control in the grid's editing panel and
+            // shows it. Mono's text box cell would put its own text box in place of this control
+            // instead, so there it is not called.
+            if (Type.GetType("Mono.Runtime") == null)
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
             NumericalTextBoxEditingControl control = (NumericalTextBoxEditingControl)DataGridView.EditingControl;
             control.EditingControlDataGridView = DataGridView;
             control.Text = initialFormattedValue == null ? "" : initialFormattedValue.ToString();
