@@ -32,6 +32,10 @@ namespace Tests
                 Assert.Equal(new[] { "MyInstaller.InstallState", "MyInstaller.dll" },
                     Directory.GetFiles(program).Select(Path.GetFileName).OrderBy(f => f, StringComparer.Ordinal));
                 Assert.Empty(Directory.GetDirectories(program));
+
+                // Once both folders are gone, uninstall again finds nothing to delete and succeeds.
+                Directory.Delete(program, true);
+                Assert.Equal(0, InstallHost.InstallHost.Main(new[] { "uninstall", "Name=" + name }));
             }
             finally
             {

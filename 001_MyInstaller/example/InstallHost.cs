@@ -8,7 +8,7 @@ namespace InstallHost
 {
     /// <summary>
     /// Example host: does the install tool's part for Installer1. "install folder=PATH" grants
-    /// Authenticated Users full control on PATH; "uninstall Name=NAME" runs Uninstall and then
+    /// Authenticated Users modify rights on PATH; "uninstall Name=NAME" runs Uninstall and then
     /// OnAfterUninstall, as the .NET installer chain does.
     /// </summary>
     public static class InstallHost

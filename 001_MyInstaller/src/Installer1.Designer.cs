@@ -21,7 +21,9 @@ namespace MyInstaller
         {
             var path = Context.Parameters["folder"];
             var sid = new SecurityIdentifier(WellKnownSidType.AuthenticatedUserSid, null);
-            var rule = new FileSystemAccessRule(sid, FileSystemRights.FullControl, AccessControlType.Allow);
+            // Modify on the folder itself lets users add files there, but not delete or replace the
+            // files already in it.
+            var rule = new FileSystemAccessRule(sid, FileSystemRights.Modify, AccessControlType.Allow);
             if (!string.IsNullOrEmpty(path) && Directory.Exists(path))
             {
                 var security = Directory.GetAccessControl(path);
@@ -34,7 +36,8 @@ namespace MyInstaller
         public override void Uninstall(System.Collections.IDictionary savedState)
         {
             var folder = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\" + Context.Parameters["Name"];
-            if (Directory.Exists(folder))
+            // Without a Name the path is the common data folder itself, which is not deleted.
+            if (!string.IsNullOrWhiteSpace(Context.Parameters["Name"]) && Directory.Exists(folder))
                 Directory.Delete(folder, true);
             base.Uninstall(savedState);
         }
@@ -42,16 +45,19 @@ namespace MyInstaller
         protected override void OnAfterUninstall(System.Collections.IDictionary savedState)
         {
             var folder = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles) + @"\" + Context.Parameters["Name"];
-            foreach (var file in Directory.GetFiles(folder))
+            if (!string.IsNullOrWhiteSpace(Context.Parameters["Name"]) && Directory.Exists(folder))
             {
-                if (Path.GetFileNameWithoutExtension(file) != "MyInstaller")
+                foreach (var file in Directory.GetFiles(folder))
                 {
-                    File.Delete(file);
+                    if (Path.GetFileNameWithoutExtension(file) != "MyInstaller")
+                    {
+                        File.Delete(file);
+                    }
                 }
-            }
-            foreach (var dir in Directory.GetDirectories(folder))
-            {
-                Directory.Delete(dir, true);
+                foreach (var dir in Directory.GetDirectories(folder))
+                {
+                    Directory.Delete(dir, true);
+                }
             }
             base.OnAfterUninstall(savedState);
         }

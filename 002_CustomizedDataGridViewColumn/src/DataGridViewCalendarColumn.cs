@@ -21,7 +21,7 @@ namespace CustomizedDataGridViewColumn
         /// Gets or sets the cell template.
         /// </summary>
         /// <exception cref="InvalidCastException">Value is not null and
-        /// not assignable from <see cref="DataGridViewCalendarCell"/>.
+        /// not a <see cref="DataGridViewCalendarCell"/>.
         /// </exception>
         public override DataGridViewCell CellTemplate
         {
@@ -32,10 +32,10 @@ namespace CustomizedDataGridViewColumn
 
             set
             {
-                // A template is accepted only when its type is a calendar cell or one of its base
-                // types; null clears the template.
+                // A template is accepted only when it is a calendar cell or derives from one; null
+                // clears the template.
                 if (value != null
-                    && !value.GetType().IsAssignableFrom(typeof(DataGridViewCalendarCell)))
+                    && !typeof(DataGridViewCalendarCell).IsAssignableFrom(value.GetType()))
                 {
                     throw new InvalidCastException("Must be a CalendarCell");
                 }

@@ -84,8 +84,8 @@ namespace CustomizedDataGridViewColumn
 
                 // Only string values get drawn; any other formatted value leaves the disabled cell
                 // blank.
-                if (FormattedValue is string)
-                    TextRenderer.DrawText(graphics, (string)FormattedValue, DataGridView.Font, cursor, SystemColors.GrayText);
+                if (formattedValue is string)
+                    TextRenderer.DrawText(graphics, (string)formattedValue, DataGridView.Font, cursor, SystemColors.GrayText);
             }
             else
                 base.Paint(graphics, clipBounds, cellBounds, rowIndex, elementState, value, formattedValue,

@@ -118,6 +118,7 @@ namespace CustomizedDataGridViewColumn
 
         protected override void OnMouseLeave(int rowIndex)
         {
+            _hotState = false;
             DataGridView.InvalidateCell(this);
 
             base.OnMouseLeave(rowIndex);

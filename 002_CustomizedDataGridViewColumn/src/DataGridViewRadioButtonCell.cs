@@ -172,7 +172,8 @@ namespace CustomizedDataGridViewColumn
         /// <param name="rowIndex">The row index of the cell that raised the event.</param>
         protected override void OnMouseLeave(int rowIndex)
         {
-            // Repaints on leave, but the hot state is left as the last move set it.
+            // Once the pointer leaves the cell it is off the glyph, so the cell repaints as not hot.
+            _hotState = false;
             DataGridView.InvalidateCell(this);
 
             base.OnMouseLeave(rowIndex);

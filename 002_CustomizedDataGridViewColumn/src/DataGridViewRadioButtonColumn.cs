@@ -40,6 +40,7 @@ namespace CustomizedDataGridViewColumn
                 {
                     for (int i = 0; i < DataGridView.RowCount; i++)
                         ((DataGridViewRadioButtonCell)DataGridView.Rows[i].Cells[Name]).Checked = (i == value) ? true : false;
+                    DataGridView.Invalidate();
                 }
             }
         }

@@ -481,10 +481,12 @@ namespace EMDB
 
         /// <summary>
         /// Compares only the mole counts; name, percentage and thermochemical data are ignored. A
-        /// null operand throws, since no null check is made.
+        /// null operand equals only another null.
         /// </summary>
         public static bool operator ==(AtomsDetails obj1, AtomsDetails obj2)
         {
+            if ((object)obj1 == null || (object)obj2 == null)
+                return (object)obj1 == (object)obj2;
             bool flag = true;
             // Loops over obj1's length only, so obj2 must have at least as many slots.
             for (int i = 0; i < obj1.At.Length && flag; i++)
@@ -496,6 +498,8 @@ namespace EMDB
         }
         public static bool operator !=(AtomsDetails obj1, AtomsDetails obj2)
         {
+            if ((object)obj1 == null || (object)obj2 == null)
+                return (object)obj1 != (object)obj2;
             bool flag = true;
             for (int i = 0; i < obj1.At.Length && flag; i++)
             {
@@ -507,7 +511,7 @@ namespace EMDB
 
         public override bool Equals(object obj)
         {
-            return true;
+            return obj is AtomsDetails && this == (AtomsDetails)obj;
         }
 
         public override int GetHashCode()

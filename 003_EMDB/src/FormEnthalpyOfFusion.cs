@@ -15,7 +15,7 @@ namespace EMDB
             Choice("Class", var, 1, 1, "1", "2", "3", "4", "5");
             Flag("Class 1: Var[2]", var, 2);
             Count("Class 2: Var[3]", var, 3);
-            Flag("All classes: Var[4]", var, 4);
+            Flag("Class 2: Var[4]", var, 4);
             Choice("Class 3: Var[5]", var, 5, 1, "1", "2");
             Count("Class 3: Var[6]", var, 6);
             Count("Class 3: Var[7]", var, 7);

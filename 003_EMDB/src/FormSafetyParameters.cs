@@ -65,6 +65,7 @@ namespace EMDB
                 _m.ActivationEnergy.Calculated = true;
                 _inLibrary.ChangesOccurence = true;
             }
+            F.Dispose();
             Calculate();
         }
 
@@ -80,6 +81,7 @@ namespace EMDB
                 _inLibrary.ChangesOccurence = true;
                 _m.SparkSensitivity.Calculated = true;
             }
+            F.Dispose();
             Calculate();
         }
 
@@ -95,6 +97,7 @@ namespace EMDB
                 _inLibrary.ChangesOccurence = true;
                 _m.ShockSensitivity.Calculated = true;
             }
+            F.Dispose();
             Calculate();
         }
 
@@ -110,6 +113,7 @@ namespace EMDB
                 _inLibrary.ChangesOccurence = true;
                 _m.ImpactSensitivity.Calculated = true;
             }
+            F.Dispose();
             Calculate();
         }
 
@@ -127,6 +131,7 @@ namespace EMDB
                 _m.P[0] = MolecularCopy.P[0];
                 _inLibrary.ChangesOccurence = true;
             }
+            F.Dispose();
             Calculate();
         }
 
@@ -141,12 +146,14 @@ namespace EMDB
                 _m.P[0] = MolecularCopy.P[0];
                 _inLibrary.ChangesOccurence = true;
             }
+            F.Dispose();
             Calculate();
         }
 
         private void ComboBoxShockDensity_SelectedIndexChanged(object sender, EventArgs e)
         {
-            CalculateShockSensitivity();
+            // Calculate also stores the shock value with the newly chosen density.
+            Calculate();
         }
 
         private void ComboBoxDeflagrationTemperatureUnit_SelectedIndexChanged(object sender, EventArgs e)

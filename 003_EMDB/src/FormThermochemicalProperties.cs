@@ -82,6 +82,7 @@ namespace EMDB
                 _m.GibbsFree = new Variable(f._gibbsFree);
                 _inLibrary.ChangesOccurence = true;
             }
+            f.Dispose();
 
             // This runs after both OK and Cancel, so the labels and stored values are refreshed
             // either way.
@@ -99,6 +100,7 @@ namespace EMDB
                 _m.EnthalpyOfSublimation = new Variable(f._m.EnthalpyOfSublimation);
                 _inLibrary.ChangesOccurence = true;
             }
+            f.Dispose();
 
             Calculate();
         }
@@ -113,6 +115,7 @@ namespace EMDB
                 _m.EnthalpyOfFusion = new Variable(f._m.EnthalpyOfFusion);
                 _inLibrary.ChangesOccurence = true;
             }
+            f.Dispose();
             Calculate();
         }
 
@@ -125,6 +128,7 @@ namespace EMDB
                 _m.EnthalpyOfCombustion = new Variable(f._enthalpyOfCombustion);
                 _inLibrary.ChangesOccurence = true;
             }
+            f.Dispose();
             Calculate();
         }
 
@@ -138,6 +142,7 @@ namespace EMDB
                 _m.MeltingPoint = new Variable(f._m.MeltingPoint);
                 _inLibrary.ChangesOccurence = true;
             }
+            f.Dispose();
 
             Calculate();
         }
@@ -342,7 +347,6 @@ namespace EMDB
             if (_m.EnthalpyOfFusion.Var[1] == 2 && _m.EnthalpyOfFusion.Var[3] > 1 && _m.EnthalpyOfFusion.Var[4] != 1)
                 N2 = 0.5;
 
-            N2 = 0.5;
             if (_m.EnthalpyOfFusion.Var[4] == 1)
                 N2 = 0;
 
@@ -411,7 +415,7 @@ namespace EMDB
                 I2 = I2 + 1;
             if (_m.EnthalpyOfCombustion.Var[2] == 1)
                 I2 = I2 + 1;
-            if (_m.EnthalpyOfCombustion.Var[0] == 1)
+            if (_m.EnthalpyOfCombustion.Var[4] == 1)
                 I2 = I2 + 1;
             
             answer = 418.3 * C + 109.7 * H + 107.5 * N - 67.88 * O - 237.2 * I2 + 89.42 * I1;

@@ -526,6 +526,14 @@ namespace EMDB
                 return false;
             if (GibbsFree != other.GibbsFree)
                 return false;
+            if (EnthalpyOfSublimation != other.EnthalpyOfSublimation)
+                return false;
+            if (EnthalpyOfFusion != other.EnthalpyOfFusion)
+                return false;
+            if (EnthalpyOfCombustion != other.EnthalpyOfCombustion)
+                return false;
+            if (MeltingPoint != other.MeltingPoint)
+                return false;
             return true;
         }
         #endregion

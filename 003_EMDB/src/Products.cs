@@ -78,7 +78,7 @@ namespace EMDB
             {
                 //Product weights
                 double[] ProductsWeight = new double[] { 20.01, 36.46, 28.02, 18.02, 28.01, 0,
-                                                         46.01, 2.02, 32.00, 0,
+                                                         44.01, 2.02, 32.00, 0,
                                                          0, 0, 0};
 
                 double ProductWeight = 0;
