@@ -1,7 +1,4 @@
 using System;
-using System.Runtime.Serialization.Formatters;
-using System.Windows.Forms;
-using System.Drawing.Text;
 
 namespace CustomizedDataGridViewColumn
 {

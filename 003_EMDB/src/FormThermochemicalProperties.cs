@@ -1,10 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Drawing.Imaging;
-using System.Windows;
 using System.Windows.Forms;
-using CodeVendor.Controls;
 
 namespace EMDB
 {
@@ -29,7 +26,7 @@ namespace EMDB
         private Panel panel9;
         private Button ButtonGibbsFreeEnergyOfFormation;
         private Label LabelGibbsFreeEnergyOfFormation;
-        private Label LabelDetVelocityDescrip;
+        private Label LabelGibbsFreeEnergyOfFormationDescrip;
         private Label label4;
         private Label label3;
         private Label label2;
@@ -279,18 +276,18 @@ namespace EMDB
                 // When Var[8] is 1, the mass of F, Cl, Br and I (At entries 4, 5, 7 and 8) is
                 // removed from the molecular weight before it enters the formula.
                 MolWt = _p.AtomDet.MolecularWeight - (F * _p.AtomDet.At[4].AtomicWeight + Cl * _p.AtomDet.At[5].AtomicWeight + Br * _p.AtomDet.At[7].AtomicWeight + I * _p.AtomDet.At[8].AtomicWeight);
-                double misch = _m.EnthalpyOfSublimation.Var[9];
-                double reine = _m.EnthalpyOfSublimation.Var[11];
-                double summe = (misch + reine);
-                double crit = _m.EnthalpyOfSublimation.Var[10];
+                double nsmallR = _m.EnthalpyOfSublimation.Var[9];
+                double nbulkyR = _m.EnthalpyOfSublimation.Var[11];
+                double ring_R = (nsmallR + nbulkyR);
+                double nNO2 = _m.EnthalpyOfSublimation.Var[10];
 
                 // This branch adds to N2 only when Var[9] + Var[11] reaches Var[10]. It adds 2 if
                 // Var[11] is positive and 1 otherwise.
-                if (summe < crit)
+                if (ring_R < nNO2)
                     N2 += 0;
 
                 else
-                    N2 += (reine > 0) ? 2 : 1;
+                    N2 += (nbulkyR > 0) ? 2 : 1;
             }
 
             if (_m.EnthalpyOfSublimation.Var[8] == 2)
@@ -589,7 +586,7 @@ namespace EMDB
             this.ButtonEnthalpyOfSublimation = new Button();
             this.LabelEnthalpyOfSublimation = new Label();
             this.panel9 = new Panel();
-            this.LabelDetVelocityDescrip = new Label();
+            this.LabelGibbsFreeEnergyOfFormationDescrip = new Label();
             this.ButtonGibbsFreeEnergyOfFormation = new Button();
             this.LabelGibbsFreeEnergyOfFormation = new Label();
             this.panel15.SuspendLayout();
@@ -794,7 +791,7 @@ namespace EMDB
             // panel9
             // 
             this.panel9.BorderStyle = BorderStyle.FixedSingle;
-            this.panel9.Controls.Add(this.LabelDetVelocityDescrip);
+            this.panel9.Controls.Add(this.LabelGibbsFreeEnergyOfFormationDescrip);
             this.panel9.Controls.Add(this.ButtonGibbsFreeEnergyOfFormation);
             this.panel9.Controls.Add(this.LabelGibbsFreeEnergyOfFormation);
             this.panel9.Location = new Point(12, 12);
@@ -802,15 +799,15 @@ namespace EMDB
             this.panel9.Size = new Size(360, 48);
             this.panel9.TabIndex = 8;
             // 
-            // LabelDetVelocityDescrip
+            // LabelGibbsFreeEnergyOfFormationDescrip
             // 
-            this.LabelDetVelocityDescrip.AutoSize = true;
-            this.LabelDetVelocityDescrip.Font = new Font("Microsoft Sans Serif", 9F, FontStyle.Italic, GraphicsUnit.Point, ((byte)(178)));
-            this.LabelDetVelocityDescrip.Location = new Point(3, 22);
-            this.LabelDetVelocityDescrip.Name = "LabelDetVelocityDescrip";
-            this.LabelDetVelocityDescrip.Size = new Size(68, 15);
-            this.LabelDetVelocityDescrip.TabIndex = 17;
-            this.LabelDetVelocityDescrip.Text = "(CHNOFCl)";
+            this.LabelGibbsFreeEnergyOfFormationDescrip.AutoSize = true;
+            this.LabelGibbsFreeEnergyOfFormationDescrip.Font = new Font("Microsoft Sans Serif", 9F, FontStyle.Italic, GraphicsUnit.Point, ((byte)(178)));
+            this.LabelGibbsFreeEnergyOfFormationDescrip.Location = new Point(3, 22);
+            this.LabelGibbsFreeEnergyOfFormationDescrip.Name = "LabelGibbsFreeEnergyOfFormationDescrip";
+            this.LabelGibbsFreeEnergyOfFormationDescrip.Size = new Size(68, 15);
+            this.LabelGibbsFreeEnergyOfFormationDescrip.TabIndex = 17;
+            this.LabelGibbsFreeEnergyOfFormationDescrip.Text = "(CHNOFCl)";
             // 
             // ButtonGibbsFreeEnergyOfFormation
             // 
