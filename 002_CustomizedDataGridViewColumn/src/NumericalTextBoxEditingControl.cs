@@ -16,7 +16,7 @@ namespace CustomizedDataGridViewColumn
         private bool _dot;
         private bool _exponent;
         private int _decimalNumber;
-        private bool _TextChanged = false;
+        private bool _textChanged = false;
         private int _cursorPositionPlus;
         private char _discriminant = '/';
 
@@ -96,7 +96,7 @@ namespace CustomizedDataGridViewColumn
         /// </summary>
         protected override void OnTextChanged(System.EventArgs e)
         {
-            _TextChanged = true;
+            _textChanged = true;
             // Outside a grid there is no cell to mark as changed.
             if (EditingControlDataGridView != null)
                 EditingControlDataGridView.NotifyCurrentCellDirty(true);
@@ -156,67 +156,67 @@ namespace CustomizedDataGridViewColumn
                     _cursorPositionPlus--;
             }
 
-            string temp1 = "";
+            string integerPart = "";
             // The integer part ends at the '.', else at the 'e', else at the end.
             int integerlength = stringtemp.IndexOf('.') >= 0 ? stringtemp.IndexOf('.') :
                 stringtemp.IndexOf('e') >= 0 ? stringtemp.IndexOf('e') : stringtemp.Length;
             for (int i = 0; i < integerlength; i++)
             {
-                if (char.IsDigit(stringtemp[i]) || (stringtemp[i] == '-' && temp1.IndexOf('-') < 0))
-                    temp1 += stringtemp[i];
+                if (char.IsDigit(stringtemp[i]) || (stringtemp[i] == '-' && integerPart.IndexOf('-') < 0))
+                    integerPart += stringtemp[i];
             }
 
-            string temp2 = "";
+            string decimalPart = "";
             if (stringtemp.IndexOf('.') >= 0)
             {
                 for (int i = stringtemp.IndexOf('.') + 1; i < (stringtemp.IndexOf('e') >= 0 ? stringtemp.IndexOf('e') : stringtemp.Length); i++)
                 {
                     if (char.IsDigit(stringtemp[i]))
-                        temp2 += stringtemp[i];
+                        decimalPart += stringtemp[i];
                 }
             }
 
             // Walks the integer part right to left, inserting the Discriminant after every third digit unless
             // the next character is the minus sign. For example, "12345" gives "12/345" and "-123"
             // stays "-123".
-            string temp3 = "";
+            string result = "";
             int count = 0;
-            for (int i = temp1.Length - 1; i >= 0; i--)
+            for (int i = integerPart.Length - 1; i >= 0; i--)
             {
-                temp3 += temp1[i];
+                result += integerPart[i];
                 count++;
-                if (count == 3 && i > 0 && temp1[i - 1] != '-')
+                if (count == 3 && i > 0 && integerPart[i - 1] != '-')
                 {
                     // A separator inserted left of the caret pushes the caret right one.
                     if (i - _cursorPositionPlus < this.SelectionStart)
                         _cursorPositionPlus++;
-                    temp3 += _discriminant;
+                    result += _discriminant;
                     count = 0;
                 }
             }
 
             // The string was built backwards, so it is reversed into reading order.
-            char[] stringtempreverse = temp3.ToCharArray();
+            char[] stringtempreverse = result.ToCharArray();
             System.Array.Reverse(stringtempreverse);
-            temp3 = new string(stringtempreverse);
+            result = new string(stringtempreverse);
 
             if (stringtemp.IndexOf('.') >= 0)
             {
-                temp3 += '.';
+                result += '.';
                 // Decimals past DecimalNumber are dropped. With 4 decimals, ".123456" becomes
                 // ".1234".
-                for (int i = 0; i < DecimalNumber && i < temp2.Length; i++)
-                    temp3 += temp2[i];
+                for (int i = 0; i < DecimalNumber && i < decimalPart.Length; i++)
+                    result += decimalPart[i];
             }
 
             if (stringtemp.IndexOf('e') >= 0)
             {
-                temp3 += 'e';
+                result += 'e';
                 for (int i = stringtemp.IndexOf('e') + 1; i < stringtemp.Length; i++)
-                    temp3 += stringtemp[i];
+                    result += stringtemp[i];
             }
 
-            return temp3;
+            return result;
         }
 
         #region IDataGridViewEditingControl Members
@@ -246,11 +246,11 @@ namespace CustomizedDataGridViewColumn
         {
             get
             {
-                return _TextChanged;
+                return _textChanged;
             }
             set
             {
-                _TextChanged = value;
+                _textChanged = value;
             }
         }
 

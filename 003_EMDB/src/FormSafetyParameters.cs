@@ -260,13 +260,12 @@ namespace EMDB
             {
                 if (_m.P[0] == 1)
                 {
-                    double a1, a2;
+                    double a1;
                     // P[96] and P[98] together give +1; otherwise P[97] gives −1. The pair is
                     // checked first, so P[97] is ignored when both are set.
                     if (_m.P[96] == 1 && _m.P[98] == 1) a1 = 1.0; else if (_m.P[97] == 1) a1 = -1.0; else a1 = 0.0;
-                    a2 = a1;
                     SparkSensitivity = 3.4601 + 6.5043 * (Atom[0] / Atom[3])
-                                              - 4.0594 * a2;
+                                              - 4.0594 * a1;
                 }
                 else
                 {
