@@ -313,9 +313,10 @@ namespace EMDB
             // Set Value to ComboBox
             if (_m.ShockSensitivity.Calculated == true && _p.AtomDet.Per == 100.0)
             {
-                // The combo starts with no selection (−1), so it falls back to 90% here. Setting
-                // SelectedIndex raises SelectedIndexChanged, which re-enters this method once. The
-                // Visible and position code below is idempotent, so the nested run is harmless.
+                // The combo starts with no selection (−1), so it falls back to 90% here. That first
+                // change raises SelectedIndexChanged, which runs Calculate once more from inside
+                // this method. The code below gives the same labels and values again, so the
+                // nested run is harmless.
                 ComboBoxShockDensity.SelectedIndex = ComboBoxShockDensity.SelectedIndex < 0 ? 0 : ComboBoxShockDensity.SelectedIndex;
 
                 ComboBoxShockDensity.Visible = true;
